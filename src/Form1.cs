@@ -22,13 +22,11 @@ namespace Email
             SmtpClient SmtpServer = new SmtpClient(txthost.Text);
             if (chkssl.Checked == true)
                 SmtpServer.EnableSsl = true;
+            SmtpServer.Credentials = new NetworkCredential(txtemailr.Text, txtsenha.Text);
             if (chkdefault.Checked == true)
                 SmtpServer.UseDefaultCredentials = true;
             if (chkport.Checked == true)
                 SmtpServer.Port = Convert.ToInt32(txtport.Text);
-            // Set after UseDefaultCredentials, so these credentials take effect even when
-            // chkdefault is ticked.
-            SmtpServer.Credentials = new NetworkCredential(txtemailr.Text, txtsenha.Text);
 
             MailAddress from = new MailAddress(txtemailr.Text);
             MailAddress to = new MailAddress(txtemaild.Text);
