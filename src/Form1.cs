@@ -37,6 +37,7 @@ namespace Email
             mail.Bcc.Add(from);
 
             mail.Subject = "TESTE";
+            mail.Body = "";
             mail.SubjectEncoding = Encoding.UTF8;
 
             SmtpServer.SendCompleted += new SendCompletedEventHandler(frmNFe_SendCompletedCallback);
