@@ -26,10 +26,27 @@ namespace Email
             if (chkdefault.Checked == true)
                 SmtpServer.UseDefaultCredentials = true;
             if (chkport.Checked == true)
-                SmtpServer.Port = Convert.ToInt32(txtport.Text);
+            {
+                int port;
+                if (!int.TryParse(txtport.Text, out port) || port <= 0 || port > 65535)
+                {
+                    MessageBox.Show("Porta inválida.");
+                    return;
+                }
+                SmtpServer.Port = port;
+            }
 
-            MailAddress from = new MailAddress(txtemailr.Text);
-            MailAddress to = new MailAddress(txtemaild.Text);
+            MailAddress from, to;
+            try
+            {
+                from = new MailAddress(txtemailr.Text);
+                to = new MailAddress(txtemaild.Text);
+            }
+            catch (Exception ex) when (ex is ArgumentException || ex is FormatException)
+            {
+                MessageBox.Show(ex.Message);
+                return;
+            }
 
             MailMessage mail = new MailMessage(from, to);
             // The sender gets a blind copy, so the test can also be confirmed from the sender's
@@ -41,6 +58,7 @@ namespace Email
             mail.SubjectEncoding = Encoding.UTF8;
 
             SmtpServer.SendCompleted += new SendCompletedEventHandler(frmNFe_SendCompletedCallback);
+            SmtpServer.SendCompleted += delegate { mail.Dispose(); SmtpServer.Dispose(); };
             // Returns at once; the outcome arrives in frmNFe_SendCompletedCallback, with this
             // string as e.UserState.
             SmtpServer.SendAsync(mail, "teste configurações");

@@ -19,7 +19,7 @@ namespace Email.Tests
 
         // Fills Form1 as a user does, presses "testar" and returns the text of each message box
         // it shows, in order, closing each one.
-        static List<string> Testar(int port, bool ssl)
+        static List<string> Testar(string port, bool ssl, string from = "loja@exemplo.com.br")
         {
             SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             var boxes = new List<string>();
@@ -28,12 +28,12 @@ namespace Email.Tests
             {
                 form.Show();
                 form.Controls["txthost"].Text = "127.0.0.1";
-                form.Controls["txtemailr"].Text = "loja@exemplo.com.br";
+                form.Controls["txtemailr"].Text = from;
                 form.Controls["txtsenha"].Text = "segredo";
                 form.Controls["txtemaild"].Text = "cliente@exemplo.com.br";
                 ((CheckBox)form.Controls["chkssl"]).Checked = ssl;
                 ((CheckBox)form.Controls["chkport"]).Checked = true;
-                form.Controls["txtport"].Text = port.ToString();
+                form.Controls["txtport"].Text = port;
                 // Under Mono a message box is a modal form of its own, holding its text in msgbox_text.
                 timer.Tick += (s, e) =>
                 {
@@ -45,8 +45,10 @@ namespace Email.Tests
                 };
                 timer.Start();
                 ((Button)form.Controls["button1"]).PerformClick();
+                // A box shown during the click itself means that nothing was sent.
+                bool pending = boxes.Count == 0;
                 var clock = Stopwatch.StartNew();
-                while (!boxes.Any(b => b.EndsWith("(teste configurações)")) && clock.Elapsed < TimeSpan.FromSeconds(30))
+                while (pending && !boxes.Any(b => b.EndsWith("(teste configurações)")) && clock.Elapsed < TimeSpan.FromSeconds(30))
                 {
                     Application.DoEvents();
                     Thread.Sleep(10);
@@ -65,7 +67,7 @@ namespace Email.Tests
         {
             using (var server = StartServer())
             {
-                Assert.Equal(new[] { Enviada }, Testar(server.Configuration.Port, false));
+                Assert.Equal(new[] { Enviada }, Testar(server.Configuration.Port.ToString(), false));
 
                 var mail = Assert.Single(server.ReceivedEmail);
                 Assert.Equal("TESTE", mail.Subject);
@@ -86,12 +88,16 @@ namespace Email.Tests
             using (var server = StartServer())
             {
                 // Nothing listens on closedPort; the test server offers no STARTTLS for SSL.
-                foreach (var boxes in new[] { Testar(closedPort, false), Testar(server.Configuration.Port, true) })
+                foreach (var boxes in new[] { Testar(closedPort.ToString(), false), Testar(server.Configuration.Port.ToString(), true) })
                 {
                     Assert.Equal(2, boxes.Count);
                     Assert.DoesNotContain("(teste configurações)", boxes[0]);
                     Assert.Equal(NaoEnviada, boxes[1]);
                 }
+                // A port or an address the form can't use is reported, and nothing is sent.
+                foreach (var port in new[] { "", "70000" })
+                    Assert.Equal(new[] { "Porta inválida." }, Testar(port, false));
+                Assert.Single(Testar(server.Configuration.Port.ToString(), false, "e-mail remetente"));
                 Assert.Equal(0, server.ReceivedEmailCount);
             }
         }
