@@ -57,15 +57,15 @@ namespace Email
             mail.Body = "";
             mail.SubjectEncoding = Encoding.UTF8;
 
-            SmtpServer.SendCompleted += new SendCompletedEventHandler(frmNFe_SendCompletedCallback);
+            SmtpServer.SendCompleted += new SendCompletedEventHandler(SmtpServer_SendCompleted);
             SmtpServer.SendCompleted += delegate { mail.Dispose(); SmtpServer.Dispose(); };
-            // Returns at once; the outcome arrives in frmNFe_SendCompletedCallback, with this
+            // Returns at once; the outcome arrives in SmtpServer_SendCompleted, with this
             // string as e.UserState.
             SmtpServer.SendAsync(mail, "teste configurações");
 
            
         }
-        private void frmNFe_SendCompletedCallback(object sender, AsyncCompletedEventArgs e)
+        private void SmtpServer_SendCompleted(object sender, AsyncCompletedEventArgs e)
         {
             string userState = (string)e.UserState;
             if (e.Cancelled)
